@@ -1,0 +1,12 @@
+namespace Bladhus_WebApplication
+{
+    public partial class WebFormAbonnementOversigt
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Label LblTitle;
+        protected global::System.Web.UI.WebControls.ListBox LbxAbonnement;
+        protected global::System.Web.UI.WebControls.Button BtnAbonnementdetail;
+        protected global::System.Web.UI.WebControls.Button BtnOpretAbonnement;
+        protected global::System.Web.UI.WebControls.Button BtnHovedmenu;
+    }
+}
