@@ -68,6 +68,11 @@ namespace BladhusClassLibraryDB
             return opretAbonnement;
         }
 
+        public void SletAbonnement(IAbonnement valgtAbonnement)
+        {
+            AbonnementTableGateway.SletAbonnement((valgtAbonnement as Abonnement_DB).ID);
+        }
+
         public List<IAbonnement> FindAlleKundesAbonnementer()
         {
            return AbonnementTableGateway.FindAlleKundensAbonnementer(this.ID);

@@ -113,6 +113,18 @@ namespace BladhusClassLibraryDB.GateWays
             dbCon.Close();
         }
 
+        public static void SletAbonnement(int id)
+        {
+            IDbConnection dbCon = DatabaseGateway.GetConnection();
+            dbCon.Open();
+            IDbCommand dbCmd = dbCon.CreateCommand();
+
+            dbCmd.CommandText = "DELETE FROM Abonnement WHERE ID=@ID";
+            DatabaseGateway.AddParameter(dbCmd, "@ID", id);
+            dbCmd.ExecuteNonQuery();
+            dbCon.Close();
+        }
+
 
         #endregion
     }

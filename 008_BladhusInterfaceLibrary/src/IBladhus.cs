@@ -1,0 +1,8 @@
+namespace BladhusInterfaceLibrary
+{
+    public interface IBladhus
+    {
+        IKundeKartotek Kundekartoteket { get; }
+        IBladKartotek Bladkartoteket { get; }
+    }
+}
