@@ -40,3 +40,24 @@ run_tests() {
     runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
     mono "$runner" "$ROOT/tests/Bladhus.Tests/bin/Debug/net48/Bladhus.Tests.dll"
 }
+
+start_site() {
+    stop_site
+    fastcgi-mono-server4 --applications=/:"$ROOT/004_BladhusWebApplication/src" \
+        --socket=tcp:127.0.0.1:$FASTCGI_PORT >/tmp/bladhus-fastcgi.log 2>&1 &
+    echo $! >/tmp/bladhus-fastcgi.pid
+    nginx -p "$ROOT/004_BladhusWebApplication/" -c nginx.conf
+    local i
+    for i in $(seq 1 60); do
+        curl -sf -o /dev/null "http://127.0.0.1:$SITE_PORT/Info.aspx" && return 0
+        sleep 1
+    done
+    echo "the site did not start; see /tmp/bladhus-fastcgi.log" >&2
+    return 1
+}
+
+stop_site() {
+    [ -f /tmp/bladhus-nginx.pid ] && kill "$(cat /tmp/bladhus-nginx.pid)" 2>/dev/null || true
+    [ -f /tmp/bladhus-fastcgi.pid ] && kill "$(cat /tmp/bladhus-fastcgi.pid)" 2>/dev/null || true
+    rm -f /tmp/bladhus-nginx.pid /tmp/bladhus-fastcgi.pid
+}
