@@ -27,6 +27,7 @@ namespace Bladhus_WebApplication
         private void VisBladData()
         {
             TbxBladNavn.Text = GlobaleWebData.UdvalgtBlad.BladNavn;
+            TbxBladNavnOld.Text = GlobaleWebData.UdvalgtBlad.BladNavn;
             TbxUdgivelsesfrekvens.Text = GlobaleWebData.UdvalgtBlad.Udgivelsesfrekvens;
             TbxBladNavn.Focus();
         }

@@ -45,10 +45,10 @@ namespace Bladhus_WebApplication
             string postby = TbxPostby.Text.Trim();
             string email = TbxEmail.Text.Trim();
             
-            // The new customer becomes the selected one and is appended to the session list, so
-            // the overview shows it without a new search.
+            // The new customer becomes the selected one and is appended to the session list, if
+            // there is one, so the overview shows it without a new search.
             GlobaleWebData.UdvalgtKunde = GlobaleWebData.Bladhuset.Kundekartoteket.OpretKunde(kundenr, navn, gade, postnr, postby, email);
-            GlobaleWebData.UdvalgtKundeliste.Add(GlobaleWebData.UdvalgtKunde);
+            if (GlobaleWebData.UdvalgtKundeliste != null) GlobaleWebData.UdvalgtKundeliste.Add(GlobaleWebData.UdvalgtKunde);
 
             // The form is cleared only after a successful create, leaving it ready for the next
             // customer.

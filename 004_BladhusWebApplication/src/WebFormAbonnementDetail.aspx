@@ -10,12 +10,12 @@
         <div>
             <asp:Label ID="LblKundeNavn" runat="server" Text="Kunde navn" />
             <asp:TextBox ID="TbxKundeNavn" runat="server" />
-            <asp:TextBox ID="TbxKundenrOld" runat="server" ReadOnly="true" />
+            <asp:TextBox ID="TbxKundenrOld" runat="server" Visible="false" />
         </div>
         <div>
             <asp:Label ID="LblBladNavn" runat="server" Text="Blad navn" />
             <asp:TextBox ID="TbxBladNavn" runat="server" />
-            <asp:TextBox ID="TbxBladNavnOld" runat="server" ReadOnly="true" />
+            <asp:TextBox ID="TbxBladNavnOld" runat="server" Visible="false" />
         </div>
         <div>
             <asp:Label ID="LblBetalingsform" runat="server" Text="Betalingsform" />

@@ -10,12 +10,12 @@
         <div>
             <asp:Label ID="LblKundeNavn" runat="server" Text="Kunde navn" />
             <asp:TextBox ID="TbxKundeNavn" runat="server" />
-            <asp:TextBox ID="TbxKundenrOld" runat="server" ReadOnly="true" />
+            <asp:TextBox ID="TbxKundenrOld" runat="server" Visible="false" />
         </div>
         <div>
             <asp:Label ID="LblBladNavn" runat="server" Text="Blad navn" />
             <asp:TextBox ID="TbxBladNavn" runat="server" />
-            <asp:TextBox ID="TbxBladNavnOld" runat="server" ReadOnly="true" />
+            <asp:TextBox ID="TbxBladNavnOld" runat="server" Visible="false" />
         </div>
         <div>
             <asp:Label ID="LblBetalingsform" runat="server" Text="Betalingsform" />
@@ -33,7 +33,7 @@
             <asp:Button ID="BtnHovedmenu" runat="server" Text="Hovedmenu" OnClick="BtnHovedmenu_Click" CausesValidation="false" />
         </div>
         <div><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal udfyldes" Text="*" /></div>
-        <div><asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal være et tal" Text="*" ValidationExpression="\d+([,.]\d+)?" /></div>
+        <div><asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal være et tal" Text="*" ValidationExpression="\d+(\.\d+)?" /></div>
         <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
         <asp:ValidationSummary ID="ValidationSummary2" runat="server" />
     </form>

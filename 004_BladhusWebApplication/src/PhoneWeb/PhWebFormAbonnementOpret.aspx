@@ -33,7 +33,7 @@
             <asp:Button ID="BtnHovedmenu" runat="server" Text="Hovedmenu" OnClick="BtnHovedmenu_Click" CausesValidation="false" />
         </div>
         <div><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal udfyldes" Text="*" /></div>
-        <div><asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal være et tal" Text="*" ValidationExpression="\d+([,.]\d+)?" /></div>
+        <div><asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="TbxRabatsats" ErrorMessage="Rabatsats skal være et tal" Text="*" ValidationExpression="\d+(\.\d+)?" /></div>
         <asp:ValidationSummary ID="ValidationSummary1" runat="server" />
     </form>
 </body>

@@ -10,7 +10,7 @@
         <div>
             <asp:Label ID="LblBladNavn" runat="server" Text="Blad navn" />
             <asp:TextBox ID="TbxBladNavn" runat="server" />
-            <asp:TextBox ID="TbxBladNavnOld" runat="server" ReadOnly="true" />
+            <asp:TextBox ID="TbxBladNavnOld" runat="server" Visible="false" />
         </div>
         <div>
             <asp:Label ID="LblUdgivelsesfrekvens" runat="server" Text="Udgivelsesfrekvens" />
