@@ -31,7 +31,7 @@ namespace WelmeRo
             GlobaleWpfData.UdvalgtKunde = (IKunde)listBoxKunder.SelectedItem;
             if (GlobaleWpfData.UdvalgtKunde != null)
             {
-                var detailWindow = new KundeDetailWindow();
+                var detailWindow = new KundeWindow();
                 // Show is modeless, so each new selection opens another detail window.
                 detailWindow.Show();
             }

@@ -1,11 +1,6 @@
 using WelmeRo;
 using System.Windows;
 using System.Windows.Controls;
-using Galroza_ClassLibrary50;
-using Galroza_BusinessLogic;
-using Galroza_DBAccess;
-using Galroza_Udskrivning;
-using GalrozaInterfaceLibrary;
 
 namespace WelmeRo
 {

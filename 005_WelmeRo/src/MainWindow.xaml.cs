@@ -40,7 +40,7 @@ namespace WelmeRo
 
         private void btnKundeDetail_Click(object sender, RoutedEventArgs e)
         {
-            var kundeDetailView = new KundeDetailWindow();
+            var kundeDetailView = new KundeWindow();
             kundeDetailView.ShowDialog();
         }
     }

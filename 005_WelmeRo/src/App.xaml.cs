@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WelmeRo
+{
+    public partial class App : Application
+    {
+    }
+}
