@@ -8,6 +8,7 @@ using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using BladhusClassLibrary;
+using BladhusInterfaceLibrary;
 using System.Runtime.Serialization;
 
 namespace Bladhus_PhoneApp1
@@ -19,12 +20,12 @@ namespace Bladhus_PhoneApp1
     static public class GlobalePhoneData
     {
         // Globale variabler til brug i app
-        static public Kunde UdvalgtKunde;
-        static public List<Kunde> UdvalgtKundeliste;
-        static public Blad UdvalgtBlad;
-        static public List<Blad> UdvalgtBladliste;
-        static public Abonnement UdvalgtAbonnement;
-        static public List<Abonnement> UdvalgtAbonnementliste;
+        static public IKunde UdvalgtKunde;
+        static public List<IKunde> UdvalgtKundeliste;
+        static public IBlad UdvalgtBlad;
+        static public List<IBlad> UdvalgtBladliste;
+        static public IAbonnement UdvalgtAbonnement;
+        static public List<IAbonnement> UdvalgtAbonnementliste;
 
 
         /// <summary>
@@ -42,12 +43,12 @@ namespace Bladhus_PhoneApp1
         }
 
         // Selve Bladhus objektet
-        static private Bladhus _bladhuset;
+        static private IBladhus _bladhuset;
 
         /// <summary>
         /// Normal property
         /// </summary>
-        static public Bladhus Bladhuset
+        static public IBladhus Bladhuset
         {
             // Reading this property never returns null. It creates an empty Bladhus if none
             // exists, so checks against null here are always true.
@@ -96,7 +97,7 @@ namespace Bladhus_PhoneApp1
                 IsolatedStorageFileStream fileStream = new IsolatedStorageFileStream(filename, FileMode.Create, isoStore);
 
                 // Gem bladhuset objektet i storage
-                Bladhuset.SaveBladhus(fileStream);
+                (Bladhuset as Bladhus).SaveBladhus(fileStream);
 
                 // Afslutningstekst
                 DataContractSerializer deserializer = new DataContractSerializer(typeof(String));
@@ -145,21 +146,21 @@ namespace Bladhus_PhoneApp1
             Bladhus bh = new Bladhus();
 
             // Opret blade i Bladkartoteket
-            BladKartotek bblad = bh.Bladkartoteket;
+            IBladKartotek bblad = bh.Bladkartoteket;
             
-            Blad b1 = bblad.OpretBlad("C# med Vestergaard", "1 gang om dagen");
-            Blad b2 = bblad.OpretBlad("Test med Vestergaard", "1 gang om ugen");
-            Blad b3 = bblad.OpretBlad("Android med Vestergaard", "1 gang om ugen");
-            Blad b4 = bblad.OpretBlad("Windows Phone med Vestergaard", "1 gang hver 14. dag");
+            IBlad b1 = bblad.OpretBlad("C# med Vestergaard", "1 gang om dagen");
+            IBlad b2 = bblad.OpretBlad("Test med Vestergaard", "1 gang om ugen");
+            IBlad b3 = bblad.OpretBlad("Android med Vestergaard", "1 gang om ugen");
+            IBlad b4 = bblad.OpretBlad("Windows Phone med Vestergaard", "1 gang hver 14. dag");
 
             // Opret kunder i Kundekartoteket
-            KundeKartotek kkart = bh.Kundekartoteket;
+            IKundeKartotek kkart = bh.Kundekartoteket;
 
             // Customers are numbered 1 to 4. All share the same postal code and town.
-            Kunde k1 = kkart.OpretKunde(1, "Ole", "Testgade 3 indgang A", "5000", "Odense C", "ole@mail.example");
-            Kunde k2 = kkart.OpretKunde(2, "Eva", "Testgade 3 indgang B", "5000", "Odense C", "eva@mail.example");
-            Kunde k3 = kkart.OpretKunde(3, "Bo", "Testgade 3 indgang C", "5000", "Odense C", "bo@mail.example");
-            Kunde k4 = kkart.OpretKunde(4, "Lis", "Testgade 3 indgang D", "5000", "Odense C", "lis@mail.example");
+            IKunde k1 = kkart.OpretKunde(1, "Ole", "Testgade 3 indgang A", "5000", "Odense C", "ole@mail.example");
+            IKunde k2 = kkart.OpretKunde(2, "Eva", "Testgade 3 indgang B", "5000", "Odense C", "eva@mail.example");
+            IKunde k3 = kkart.OpretKunde(3, "Bo", "Testgade 3 indgang C", "5000", "Odense C", "bo@mail.example");
+            IKunde k4 = kkart.OpretKunde(4, "Lis", "Testgade 3 indgang D", "5000", "Odense C", "lis@mail.example");
 
             // Opret abonnementer på kunder
             k1.OpretAbonnement("Giro", 0, b2);

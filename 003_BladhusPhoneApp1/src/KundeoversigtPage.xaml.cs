@@ -5,6 +5,7 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Microsoft.Phone.Controls;
 using BladhusClassLibrary;
+using BladhusInterfaceLibrary;
 
 namespace Bladhus_PhoneApp1
 {
@@ -35,7 +36,7 @@ namespace Bladhus_PhoneApp1
         /// </summary>
         private void listBox1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            GlobalePhoneData.UdvalgtKunde = (Kunde)listBoxKunder.SelectedItem;
+            GlobalePhoneData.UdvalgtKunde = (IKunde)listBoxKunder.SelectedItem;
             if( GlobalePhoneData.UdvalgtKunde != null)
             {
                 NavigationService.Navigate(new Uri("/KundePage.xaml",UriKind.Relative));
