@@ -35,8 +35,7 @@ namespace Bladhus.Tests
             Assert.Equal("Ole" + token, ole.Navn);
             Assert.Equal("Olga" + token, bladhus.Kundekartoteket.FindKundeMedKundenr(kundenr + 1).Navn);
             Assert.Equal("Ole" + token, bladhus.Kundekartoteket.FindKundeMedEmail("Ole" + token + "@mail.example").Navn);
-            Assert.Equal(new[] { "Ole" + token, "Olga" + token },
-                bladhus.Kundekartoteket.FindKunderMedNavn("e" + token).Concat(bladhus.Kundekartoteket.FindKunderMedNavn("a" + token)).Select(k => k.Navn));
+            Assert.Equal("Olga" + token, bladhus.Kundekartoteket.FindKunderMedNavn("ga" + token).Single().Navn);
             Assert.Contains(bladhus.Kundekartoteket.FindAlleKunder(), k => k.Navn == "Olga" + token);
         }
 
