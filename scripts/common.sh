@@ -57,7 +57,13 @@ start_site() {
 }
 
 stop_site() {
-    [ -f /tmp/bladhus-nginx.pid ] && kill "$(cat /tmp/bladhus-nginx.pid)" 2>/dev/null || true
-    [ -f /tmp/bladhus-fastcgi.pid ] && kill "$(cat /tmp/bladhus-fastcgi.pid)" 2>/dev/null || true
-    rm -f /tmp/bladhus-nginx.pid /tmp/bladhus-fastcgi.pid
+    local file pid
+    for file in /tmp/bladhus-nginx.pid /tmp/bladhus-fastcgi.pid; do
+        [ -f "$file" ] || continue
+        pid="$(cat "$file")"
+        kill "$pid" 2>/dev/null || true
+        # Waits until every thread has ended, so its port is free (a zombie left unreaped has).
+        while ps -L -o stat= -p "$pid" | grep -qv '^Z'; do sleep 0.2; done
+        rm -f "$file"
+    done
 }

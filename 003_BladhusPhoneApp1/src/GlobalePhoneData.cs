@@ -99,14 +99,6 @@ namespace Bladhus_PhoneApp1
                 // Gem bladhuset objektet i storage
                 (Bladhuset as Bladhus).SaveBladhus(fileStream);
 
-                // Afslutningstekst
-                DataContractSerializer deserializer = new DataContractSerializer(typeof(String));
-                String tekst = "Tekst";
-                deserializer.WriteObject(fileStream, tekst);
-
-                BladhusClassLibrary.GlobaleData.OpretTestBladhus();
-                BladhusClassLibrary.GlobaleData.SaveBladhus(fileStream);
-
                 // Luk filen
                 fileStream.Close();
             }
