@@ -97,7 +97,7 @@ namespace Bladhus_WebApplication
             get
             {
                 if (_bladhuset == null)
-                    _bladhuset = new Bladhus();
+                    System.Threading.Interlocked.CompareExchange(ref _bladhuset, new Bladhus(), null);
 
                 return _bladhuset;
             }
@@ -158,9 +158,11 @@ namespace Bladhus_WebApplication
 
             // FileMode.Open throws if the file does not exist, and then the current Bladhus is
             // kept.
-            System.IO.FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open);
-            Bladhuset = Bladhus.LoadBladhus(fs);
-            fs.Close();
+            using (System.IO.FileStream fs = new System.IO.FileStream(filename, System.IO.FileMode.Open))
+            {
+                Bladhuset = Bladhus.LoadBladhus(fs);
+                fs.Close();
+            }
         }
 
         /// <summary>

@@ -58,6 +58,7 @@ namespace Bladhus_WebApplication
 
         protected void BtnOpdaterAbonnement_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             // Customer and magazine cannot be changed here; if either box differs from what the
             // subscription holds, the page just redraws the stored values and saves nothing.
             if (GlobaleWebData.UdvalgtAbonnement.FindKunden().Kundenr.ToString() != TbxKundenrOld.Text ||
@@ -71,8 +72,8 @@ namespace Bladhus_WebApplication
             {
                 string betalingsform = TbxBetalingsform.Text.Trim();
                 string rabatsats_string = TbxRabatsats.Text.Trim();
-                // float.Parse uses the server culture and throws on text it cannot read, so the
-                // validators on the page must reject bad input before this runs.
+                // float.Parse uses the server culture and throws on text it cannot read, so this
+                // runs only when the validators on the page have passed.
                 float rabatsats = float.Parse(rabatsats_string);
 
 

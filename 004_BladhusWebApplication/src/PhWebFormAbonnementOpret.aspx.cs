@@ -57,6 +57,7 @@ namespace Bladhus_WebApplication
 
         protected void BtnOpretAbonnement_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             IKunde tempKunde = GlobaleWebData.UdvalgtKunde;
             IBlad tempBlad = GlobaleWebData.UdvalgtBlad;
 
@@ -66,7 +67,8 @@ namespace Bladhus_WebApplication
             
             string betalingsform = TbxBetalingsform.Text.Trim();
             string Rabatsats = TbxRabatsats.Text.Trim();
-            // float.Parse throws on text that is not a number. It uses the server's culture, so
+            // float.Parse throws on text that is not a number, so this runs only when the
+            // validators have passed. It uses the server's culture, so
             // "12,5" or "12.5" may be what it expects.
             float rabat = float.Parse(Rabatsats);
             tempKunde.OpretAbonnement(betalingsform, rabat, tempBlad);

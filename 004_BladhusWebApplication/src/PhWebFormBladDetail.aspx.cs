@@ -63,8 +63,7 @@ namespace Bladhus_WebApplication
 
         protected void BtnOpretBlad_Click(object sender, EventArgs e)
         {
-            // This clears the selected customer, not the selected magazine.
-            GlobaleWebData.UdvalgtKunde = null;
+            GlobaleWebData.UdvalgtBlad = null;
             Response.Redirect("PhWebFormBladOpret.aspx");
         }
 

@@ -33,11 +33,12 @@ namespace Bladhus_WebApplication
         }
 
         /// <summary>
-        /// Int32.Parse throws on empty or non-numeric text, so the required and regex validators on
-        /// the number box must stop such input before this runs.
+        /// Int32.Parse throws on empty or non-numeric text, so nothing is created unless the
+        /// required and regex validators on the number box have passed.
         /// </summary>
         protected void BtnOpretKunde_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             int kundenr = Int32.Parse(TbxKundenr.Text.Trim());
             string navn = TbxNavn.Text.Trim();
             string gade = TbxGade.Text.Trim();

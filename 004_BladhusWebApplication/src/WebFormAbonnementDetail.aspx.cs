@@ -50,6 +50,7 @@ namespace Bladhus_WebApplication
         }
         protected void BtnOpdaterAbonnement_Click (object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             // If the customer number or magazine name differs from the loaded value, nothing is
             // saved and the stored data is shown again.
             if ((GlobaleWebData.UdvalgtAbonnement.FindKunden().Kundenr.ToString() != TbxKundenrOld.Text)
@@ -63,8 +64,8 @@ namespace Bladhus_WebApplication
             // find data til opdatering
             string betalingsform = TbxBetalingsform.Text.Trim();
             string sRab = TbxRabatsats.Text.Trim();
-            // float.Parse throws on text that is not a number, so the discount relies on the range
-            // validator on the form.
+            // float.Parse throws on text that is not a number, so this runs only when the range
+            // validator on the form has passed.
             float rabatsats = float.Parse(sRab);
 
 

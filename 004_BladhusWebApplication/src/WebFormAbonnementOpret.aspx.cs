@@ -67,6 +67,7 @@ namespace Bladhus_WebApplication
         /// </summary>
         protected void BtnOpretAbonnement_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             IKunde kunde = GlobaleWebData.UdvalgtKunde;
             IBlad blad = GlobaleWebData.UdvalgtBlad;
             //test om begge dele er valgt
@@ -78,7 +79,8 @@ namespace Bladhus_WebApplication
             // find data til opdatering
             string betalingsform = TbxBetalingsform.Text.Trim();
             string sRab = TbxRabatsats.Text.Trim();
-            // float.Parse throws on non-numeric text, so this relies on the range validator.
+            // float.Parse throws on non-numeric text, so this runs only when the range validator
+            // has passed.
             float rabatsats = float.Parse(sRab);
 
             // opret abonnement

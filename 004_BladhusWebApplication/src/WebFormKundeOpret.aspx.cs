@@ -32,11 +32,12 @@ namespace Bladhus_WebApplication
         }
 
         /// <summary>
-        /// int.Parse throws on an empty or non-numeric customer number, so this handler relies on
-        /// the page validators having run first.
+        /// int.Parse throws on an empty or non-numeric customer number, so nothing is created
+        /// unless the page validators have passed.
         /// </summary>
         protected void BtnOpretKunde_Click(object sender, EventArgs e)
         {
+            if (!Page.IsValid) return;
             // find data til opret
             int  kundenr = int.Parse(TbxKundenr.Text.Trim());
             string navn  = TbxNavn.Text.Trim();

@@ -60,6 +60,18 @@ namespace Bladhus.Tests
         }
 
         [Fact]
+        public void A_magazine_created_from_the_detail_page_keeps_the_chosen_customer()
+        {
+            Hovedmenu().Tryk("BtnFindKunder").Tryk("BtnFindKundenr", "TbxFind", "4");
+            web.Hent("PhoneWeb/PhWebFormBladFind.aspx").Tryk("BtnFindNavn", "TbxFind", "Android med Holm").Tryk("BtnOpretBlad");
+            web.Tryk("BtnOpretBlad", "TbxBladNavn", "Mono med Holm", "TbxUdgivelsesfrekvens", "aarligt");
+
+            web.Hent("PhoneWeb/PhWebFormAbonnementOpret.aspx");
+            Assert.Equal("Lis", web.Felt("TbxKundeNavn"));
+            Assert.Equal("Mono med Holm", web.Felt("TbxBladNavn"));
+        }
+
+        [Fact]
         public void Subscription_listed_opened_and_updated()
         {
             Hovedmenu().Tryk("BtnFindKunder").Tryk("BtnFindKundenr", "TbxFind", "3").Tryk("BtnAbonnementOversigt");

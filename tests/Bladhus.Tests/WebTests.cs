@@ -104,6 +104,14 @@ namespace Bladhus.Tests
         }
 
         [Fact]
+        public void A_customer_number_that_is_not_a_number_keeps_the_create_page_and_says_why()
+        {
+            web.Hent("WebFormKundeOpret.aspx").Tryk("BtnOpretKunde", "TbxKundenr", "fem", "TbxNavn", "Fie");
+            Assert.EndsWith("/WebFormKundeOpret.aspx", web.Adresse.AbsolutePath);
+            Assert.Contains("<li>Kundenr skal være et positivt heltal</li>", web.Html);
+        }
+
+        [Fact]
         public void Default_sends_a_phone_to_the_phone_pages_and_a_desktop_browser_to_Info()
         {
             MedTestdata();
