@@ -36,6 +36,12 @@ namespace SqlServerStandIn
         public override void Open() { Inner.Open(); }
         public override void Close() { Inner.Close(); }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Inner.Dispose();
+            base.Dispose(disposing);
+        }
+
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
             return Inner.BeginTransaction(isolationLevel);

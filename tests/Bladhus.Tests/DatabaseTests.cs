@@ -30,5 +30,25 @@ namespace Bladhus.Tests
             Assert.Equal("Ole" + token, kopi2.Navn);
             Assert.Equal("Ole2" + token, bladhus.Kundekartoteket.FindKundeMedKundenr(kundenr).Navn);
         }
+
+        [Fact]
+        public void Refused_updates_give_their_connections_back()
+        {
+            IKunde kunde = OpretKunde("Ole", kundenr);
+            IBlad blad = bladhus.Bladkartoteket.OpretBlad("Blad " + token, "dagligt");
+            IAbonnement abonnement = kunde.OpretAbonnement("Giro", 0, blad);
+            bladhus.Kundekartoteket.FindKundeMedKundenr(kundenr).RetStamdata("Ole1" + token, "", "", "", "");
+            bladhus.Bladkartoteket.FindBladMedNavn("Blad " + token).RetStamdata("Blad " + token, "ugentligt");
+            bladhus.Kundekartoteket.FindKundeMedKundenr(kundenr).FindAlleKundesAbonnementer()[0].RetStamdata("Bank", 1);
+
+            // More refusals than the connection pool and the server hold connections.
+            for (int i = 0; i < 110; i++)
+            {
+                Assert.Throws<Exception>(() => kunde.RetStamdata("Ole2" + token, "", "", "", ""));
+                Assert.Throws<Exception>(() => blad.RetStamdata("Blad " + token, "aarligt"));
+                Assert.Throws<Exception>(() => abonnement.RetStamdata("Kort", 2));
+            }
+            Assert.Equal("Ole1" + token, bladhus.Kundekartoteket.FindKundeMedKundenr(kundenr).Navn);
+        }
     }
 }

@@ -34,80 +34,85 @@ namespace BladhusClassLibraryDB.GateWays
         static List<IBlad> FindBlade(string whereAndOrder="")
         {
             List<IBlad> blade = new List<IBlad>();
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            dbCmd.CommandText = "SELECT * FROM BLAD " + whereAndOrder;
-            IDataReader dataReader = dbCmd.ExecuteReader();
-            while (dataReader.Read())
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                string strid = dataReader["ID"].ToString();
-                string strnavn = dataReader["Bladnavn"].ToString();
-                string strudgavelsesfrekvens = dataReader["Udgivelsesfrekvens"].ToString();
-                string strversion = dataReader["Version"].ToString();
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
 
-                // ID and Version columns must hold integers; any other value makes int.Parse
-                // throw.
-                int id = int.Parse(strid);
-                int version = int.Parse(strversion);
+                dbCmd.CommandText = "SELECT * FROM BLAD " + whereAndOrder;
+                IDataReader dataReader = dbCmd.ExecuteReader();
+                while (dataReader.Read())
+                {
+                    string strid = dataReader["ID"].ToString();
+                    string strnavn = dataReader["Bladnavn"].ToString();
+                    string strudgavelsesfrekvens = dataReader["Udgivelsesfrekvens"].ToString();
+                    string strversion = dataReader["Version"].ToString();
 
-                Blad_DB nytBlad = new Blad_DB(id, strnavn, strudgavelsesfrekvens, version);
-                blade.Add(nytBlad);
+                    // ID and Version columns must hold integers; any other value makes int.Parse
+                    // throw.
+                    int id = int.Parse(strid);
+                    int version = int.Parse(strversion);
+
+                    Blad_DB nytBlad = new Blad_DB(id, strnavn, strudgavelsesfrekvens, version);
+                    blade.Add(nytBlad);
+                }
+                dbCon.Close();
+                return blade;
             }
-            // If reading throws, this line is skipped and the connection stays open.
-            dbCon.Close();
-            return blade;
         }
 
         public static IBlad OpretBlad(string navn, string udgivelsesfrekvens)
         {
             IBlad opretBlad = null;
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            dbCmd.CommandText = "INSERT INTO Blad (Bladnavn, udgivelsesfrekvens) VALUES (@Bladnavn, @Udgivelsesfrekvens)";
-            DatabaseGateway.AddParameter(dbCmd, "@Bladnavn", navn);
-            DatabaseGateway.AddParameter(dbCmd, "@Udgivelsesfrekvens", udgivelsesfrekvens);
-            int rowsAffected = dbCmd.ExecuteNonQuery();
-            if (rowsAffected == 1)
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                // Runs on the same open connection as the INSERT, which @@identity needs to see
-                // its key.
-                dbCmd.CommandText = "SELECT @@identity AS lastinsertedkey";
-                string strnewid = dbCmd.ExecuteScalar().ToString();
-                int newid = Int32.Parse(strnewid);
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
 
-                // Closed before FindBlade, which opens its own connection.
-                dbCon.Close();
-                List<IBlad> kundeliste = FindBlade("WHERE ID=" + strnewid);
-                if (kundeliste.Count == 1)
-                    opretBlad = kundeliste[0];
+                dbCmd.CommandText = "INSERT INTO Blad (Bladnavn, udgivelsesfrekvens) VALUES (@Bladnavn, @Udgivelsesfrekvens)";
+                DatabaseGateway.AddParameter(dbCmd, "@Bladnavn", navn);
+                DatabaseGateway.AddParameter(dbCmd, "@Udgivelsesfrekvens", udgivelsesfrekvens);
+                int rowsAffected = dbCmd.ExecuteNonQuery();
+                if (rowsAffected == 1)
+                {
+                    // Runs on the same open connection as the INSERT, which @@identity needs to see
+                    // its key.
+                    dbCmd.CommandText = "SELECT @@identity AS lastinsertedkey";
+                    string strnewid = dbCmd.ExecuteScalar().ToString();
+                    int newid = Int32.Parse(strnewid);
+
+                    // Closed before FindBlade, which opens its own connection.
+                    dbCon.Close();
+                    List<IBlad> kundeliste = FindBlade("WHERE ID=" + strnewid);
+                    if (kundeliste.Count == 1)
+                        opretBlad = kundeliste[0];
+                }
+                return opretBlad;
             }
-            return opretBlad;
         }
 
         public static void OpdaterBlad(int id, string navn, string udgivelsesfrekvens, int version)
         {
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            // Version in the WHERE clause makes the update hit zero rows if someone else changed
-            // the record first.
-            dbCmd.CommandText = "UPDATE Blad SET Bladnavn=@Bladnavn, Udgivelsesfrekvens=@Udgivelsesfrekvens, Version=Version+1 WHERE ID=" + id + " AND Version=" + version;
-            DatabaseGateway.AddParameter(dbCmd, "@Bladnavn", navn);
-            DatabaseGateway.AddParameter(dbCmd, "@Udgivelsesfrekvens", udgivelsesfrekvens);
-            int rowsAffected = dbCmd.ExecuteNonQuery();
-            // Zero rows means either a missing ID or a version conflict; both throw.
-            if (rowsAffected == 1)
-            { }
-            else
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                throw new Exception("Fejl i update");
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
+
+                // Version in the WHERE clause makes the update hit zero rows if someone else changed
+                // the record first.
+                dbCmd.CommandText = "UPDATE Blad SET Bladnavn=@Bladnavn, Udgivelsesfrekvens=@Udgivelsesfrekvens, Version=Version+1 WHERE ID=" + id + " AND Version=" + version;
+                DatabaseGateway.AddParameter(dbCmd, "@Bladnavn", navn);
+                DatabaseGateway.AddParameter(dbCmd, "@Udgivelsesfrekvens", udgivelsesfrekvens);
+                int rowsAffected = dbCmd.ExecuteNonQuery();
+                // Zero rows means either a missing ID or a version conflict; both throw.
+                if (rowsAffected == 1)
+                { }
+                else
+                {
+                    throw new Exception("Fejl i update");
+                }
+                dbCon.Close();
             }
-            dbCon.Close();
         }
 
 

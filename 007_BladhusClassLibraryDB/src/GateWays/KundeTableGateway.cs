@@ -41,96 +41,101 @@ namespace BladhusClassLibraryDB.GateWays
         static List<IKunde> FindKunder(string whereAndOrder="", Dictionary<string, object> parametre = null)
         {
             List<IKunde> kunder = new List<IKunde>();
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            dbCmd.CommandText = "SELECT * FROM Kunde " + whereAndOrder;
-            // Null means the clause needs no parameters.
-            if (parametre != null)
-                foreach (KeyValuePair<string, object> parameter in parametre)
-                    DatabaseGateway.AddParameter(dbCmd, parameter.Key, parameter.Value);
-            IDataReader dataReader = dbCmd.ExecuteReader();
-            while (dataReader.Read())
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                string strid = dataReader["ID"].ToString();
-                string strkundenr=dataReader["Kundenr"].ToString();
-                string strnavn = dataReader["Navn"].ToString();
-                string strgade = dataReader["Gade"].ToString();
-                string strpostnr = dataReader["Postnr"].ToString();
-                string strpostby =dataReader["Postby"].ToString();
-                string stremail = dataReader["Email"].ToString();
-                string strversion = dataReader["Version"].ToString();
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
+
+                dbCmd.CommandText = "SELECT * FROM Kunde " + whereAndOrder;
+                // Null means the clause needs no parameters.
+                if (parametre != null)
+                    foreach (KeyValuePair<string, object> parameter in parametre)
+                        DatabaseGateway.AddParameter(dbCmd, parameter.Key, parameter.Value);
+                IDataReader dataReader = dbCmd.ExecuteReader();
+                while (dataReader.Read())
+                {
+                    string strid = dataReader["ID"].ToString();
+                    string strkundenr=dataReader["Kundenr"].ToString();
+                    string strnavn = dataReader["Navn"].ToString();
+                    string strgade = dataReader["Gade"].ToString();
+                    string strpostnr = dataReader["Postnr"].ToString();
+                    string strpostby =dataReader["Postby"].ToString();
+                    string stremail = dataReader["Email"].ToString();
+                    string strversion = dataReader["Version"].ToString();
 
 
-                int id = int.Parse(strid);
-                // Kundenr and Version must hold integers or int.Parse throws.
-                int kundenr = int.Parse(strkundenr);
-                int version = int.Parse(strversion);
+                    int id = int.Parse(strid);
+                    // Kundenr and Version must hold integers or int.Parse throws.
+                    int kundenr = int.Parse(strkundenr);
+                    int version = int.Parse(strversion);
 
-                Kunde_DB nyKunde = new Kunde_DB(id, kundenr, strnavn, strgade, strpostnr, strpostby, stremail, version);
-                kunder.Add(nyKunde);
+                    Kunde_DB nyKunde = new Kunde_DB(id, kundenr, strnavn, strgade, strpostnr, strpostby, stremail, version);
+                    kunder.Add(nyKunde);
+                }
+                dbCon.Close();
+                return kunder;
             }
-            // Not reached if a row fails to parse, leaving the connection open.
-            dbCon.Close();
-            return kunder;
         }
 
 
         public static IKunde OpretKunde(int kundenr, string navn, string gade, string postnr, string postby, string email)
         {
             IKunde opretKunde=null;
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            // Kundenr is an int, so concatenating it is safe; the text fields go in as parameters.
-            dbCmd.CommandText = "INSERT INTO Kunde (Kundenr, Navn, Gade, Postnr, Postby, Email) VALUES ("+kundenr+", @Navn, @Gade, @Postnr, @Postby, @Email)";
-            DatabaseGateway.AddParameter(dbCmd, "@Navn", navn);
-            DatabaseGateway.AddParameter(dbCmd, "@Gade", gade);
-            DatabaseGateway.AddParameter(dbCmd, "@Postnr", postnr);
-            DatabaseGateway.AddParameter(dbCmd, "@Postby", postby);
-            DatabaseGateway.AddParameter(dbCmd, "@Email", email);
-            int rowsAffected = dbCmd.ExecuteNonQuery();
-            if (rowsAffected == 1)
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                // Same connection as the INSERT, which @@identity requires to return this row's
-                // key.
-                dbCmd.CommandText = "SELECT @@identity AS lastinsertedkey";
-                string strnewid = dbCmd.ExecuteScalar().ToString();
-                int newid = Int32.Parse(strnewid);
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
 
-                // Closed before FindKunder opens its own connection.
-                dbCon.Close();
-                List<IKunde> kundeliste = FindKunder("WHERE ID=" + strnewid);
-                if (kundeliste.Count == 1)
-                    opretKunde = kundeliste[0];
+                // Kundenr is an int, so concatenating it is safe; the text fields go in as parameters.
+                dbCmd.CommandText = "INSERT INTO Kunde (Kundenr, Navn, Gade, Postnr, Postby, Email) VALUES ("+kundenr+", @Navn, @Gade, @Postnr, @Postby, @Email)";
+                DatabaseGateway.AddParameter(dbCmd, "@Navn", navn);
+                DatabaseGateway.AddParameter(dbCmd, "@Gade", gade);
+                DatabaseGateway.AddParameter(dbCmd, "@Postnr", postnr);
+                DatabaseGateway.AddParameter(dbCmd, "@Postby", postby);
+                DatabaseGateway.AddParameter(dbCmd, "@Email", email);
+                int rowsAffected = dbCmd.ExecuteNonQuery();
+                if (rowsAffected == 1)
+                {
+                    // Same connection as the INSERT, which @@identity requires to return this row's
+                    // key.
+                    dbCmd.CommandText = "SELECT @@identity AS lastinsertedkey";
+                    string strnewid = dbCmd.ExecuteScalar().ToString();
+                    int newid = Int32.Parse(strnewid);
+
+                    // Closed before FindKunder opens its own connection.
+                    dbCon.Close();
+                    List<IKunde> kundeliste = FindKunder("WHERE ID=" + strnewid);
+                    if (kundeliste.Count == 1)
+                        opretKunde = kundeliste[0];
+                }
+                return opretKunde;
             }
-            return opretKunde;
         }
         public static void OpdaterKunde(int id, string navn, string gade, string postnr, string postby, string email, int version)
         {
-            IDbConnection dbCon = DatabaseGateway.GetConnection();
-            dbCon.Open();
-            IDbCommand dbCmd = dbCon.CreateCommand();
-
-            // Only the row with the caller's version is updated; a concurrent change leaves zero
-            // rows and throws.
-            dbCmd.CommandText = "UPDATE Kunde SET Navn=@Navn, Gade=@Gade, Postnr=@Postnr, Postby=@Postby, Email=@Email, Version=Version+1 WHERE ID=" + id + " AND Version=" + version;
-            // A null value is stored as an empty string by AddParameter.
-            DatabaseGateway.AddParameter(dbCmd, "@Navn", navn);
-            DatabaseGateway.AddParameter(dbCmd, "@Gade", gade);
-            DatabaseGateway.AddParameter(dbCmd, "@Postnr", postnr);
-            DatabaseGateway.AddParameter(dbCmd, "@Postby", postby);
-            DatabaseGateway.AddParameter(dbCmd, "@Email", email);
-            int rowsAffected = dbCmd.ExecuteNonQuery();
-            if (rowsAffected == 1)
-            { }
-            else
+            using (IDbConnection dbCon = DatabaseGateway.GetConnection())
             {
-                throw new Exception("Fejl i update");
+                dbCon.Open();
+                IDbCommand dbCmd = dbCon.CreateCommand();
+
+                // Only the row with the caller's version is updated; a concurrent change leaves zero
+                // rows and throws.
+                dbCmd.CommandText = "UPDATE Kunde SET Navn=@Navn, Gade=@Gade, Postnr=@Postnr, Postby=@Postby, Email=@Email, Version=Version+1 WHERE ID=" + id + " AND Version=" + version;
+                // A null value is stored as an empty string by AddParameter.
+                DatabaseGateway.AddParameter(dbCmd, "@Navn", navn);
+                DatabaseGateway.AddParameter(dbCmd, "@Gade", gade);
+                DatabaseGateway.AddParameter(dbCmd, "@Postnr", postnr);
+                DatabaseGateway.AddParameter(dbCmd, "@Postby", postby);
+                DatabaseGateway.AddParameter(dbCmd, "@Email", email);
+                int rowsAffected = dbCmd.ExecuteNonQuery();
+                if (rowsAffected == 1)
+                { }
+                else
+                {
+                    throw new Exception("Fejl i update");
+                }
+                dbCon.Close();
             }
-            dbCon.Close();
         }
 
 
