@@ -120,13 +120,14 @@ namespace Bladhus_PhoneApp1
                 return;
 
             //Create a stream to the settings file
-            IsolatedStorageFileStream fileStream = new IsolatedStorageFileStream(filename, FileMode.Open, isoStore);
+            using (IsolatedStorageFileStream fileStream = new IsolatedStorageFileStream(filename, FileMode.Open, isoStore))
+            {
+                // Hent bladhuset objektet fra storage
+                Bladhuset = BladhusClassLibrary.Bladhus.LoadBladhus(fileStream);
 
-            // Hent bladhuset objektet fra storage
-            Bladhuset = BladhusClassLibrary.Bladhus.LoadBladhus(fileStream);
-
-            // Luk filen
-            fileStream.Close();
+                // Luk filen
+                fileStream.Close();
+            }
         }
 
         static public void OpretTestBladhus()
