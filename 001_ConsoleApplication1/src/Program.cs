@@ -9,8 +9,7 @@ namespace ConsoleApplication1
         static void Main(string[] args)
         {
             GlobaleData.OpretTestBladhus();
-            IBladhus bhu = GlobaleData.Bladhuset;
-            
+
             // FileMode.Create overwrites any earlier bladhus.xml, so each run starts from fresh
             // test data.
             FileStream ud = new FileStream("bladhus.xml", FileMode.Create);

@@ -42,7 +42,7 @@ namespace BladhusClassLibrary
             _bladhuset = new Bladhus();
 
             IBladKartotek bk = _bladhuset.Bladkartoteket;
-            IBlad fcsd = bk.OpretBlad("C# med Lindholt", "1 gang om dagen");
+            IBlad csharp = bk.OpretBlad("C# med Lindholt", "1 gang om dagen");
             IBlad test = bk.OpretBlad("Test med Lindholt", "1 gang om ugen");
             IBlad and = bk.OpretBlad("Android med Lindholt", "1 gang om ugen");
             IBlad wph = bk.OpretBlad("Windows Phone med Lindholt", "1 gang hver 14. dag");
@@ -55,7 +55,7 @@ namespace BladhusClassLibrary
 
             // Eva ends up with three subscriptions and Lis with none, so lookups cover both cases.
             ole.OpretAbonnement("Giro", 0, test);
-            eva.OpretAbonnement("Giro", 0, fcsd);
+            eva.OpretAbonnement("Giro", 0, csharp);
             eva.OpretAbonnement("Bank", 0, test);
             eva.OpretAbonnement("Giro", 0, and);            
             bo.OpretAbonnement("Giro", 0, and);

@@ -88,7 +88,7 @@ namespace Bladhus_PhoneApp1
         /// </summary>
         static public void SaveBladhus(string filename)
         {
-            if (Bladhuset != null && Bladhuset != null)
+            if (Bladhuset != null)
             {
                 //Get a reference to the application's user store
                 IsolatedStorageFile isoStore = IsolatedStorageFile.GetUserStoreForApplication();

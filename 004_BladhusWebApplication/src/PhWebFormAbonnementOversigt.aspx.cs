@@ -31,7 +31,7 @@ namespace Bladhus_WebApplication
 
             //Dette vil afhjælpe den sci-fi fejl, som medførte, at der hele tiden blev lavet nye bladlistebokse:
             if (!IsPostBack || GlobaleWebData.UdvalgtAbonnementliste.Count != LbxAbonnement.Items.Count)
-                FyldBladListbox();
+                FyldAbonnementListbox();
 
         }
 
@@ -40,7 +40,7 @@ namespace Bladhus_WebApplication
         /// The list box is filled in the same order as the session list, so a selected index maps
         /// straight to the subscription at that index.
         /// </summary>
-        private void FyldBladListbox()
+        private void FyldAbonnementListbox()
         {
             LbxAbonnement.Items.Clear();
 

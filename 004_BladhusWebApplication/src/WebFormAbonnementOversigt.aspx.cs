@@ -32,7 +32,7 @@ namespace Bladhus_WebApplication
             }
 
             // fyld listboks med Abonnementer
-            FyldBladListbox();
+            FyldAbonnementListbox();
 
         }
 
@@ -40,7 +40,7 @@ namespace Bladhus_WebApplication
         /// The list box order matches UdvalgtAbonnementliste, so SelectedIndex can be used as an
         /// index into that list.
         /// </summary>
-        private void FyldBladListbox()
+        private void FyldAbonnementListbox()
         {
             // ryd listbox
             LbxAbonnement.Items.Clear();

@@ -11,7 +11,7 @@
             <asp:Button ID="BtnHovedmenu" runat="server" Text="Hovedmenu" OnClick="BtnHovedmenu_Click" CausesValidation="false" />
             <asp:Button ID="BtnDatabase" runat="server" Text="Database" OnClick="BtnDatabase_Click" CausesValidation="false" />
             <asp:Button ID="Button1" runat="server" Text="Load data" OnClick="BtnLoadData_Click" CausesValidation="false" />
-            <asp:Button ID="BtnSvaveData" runat="server" Text="Save data" OnClick="BtnSvaveData_Click" CausesValidation="false" />
+            <asp:Button ID="BtnSaveData" runat="server" Text="Save data" OnClick="BtnSaveData_Click" CausesValidation="false" />
             <asp:Button ID="BtnOpretTestData" runat="server" Text="Opret testdata" OnClick="BtnOpretTestData_Click" CausesValidation="false" />
         </div>
     </form>

@@ -41,7 +41,7 @@ namespace Bladhus_WebApplication
         /// <summary>
         /// The session selections are cleared before saving, just as they are before loading.
         /// </summary>
-        protected void BtnSvaveData_Click(object sender, EventArgs e)
+        protected void BtnSaveData_Click(object sender, EventArgs e)
         {
             // ryd Session
             GlobaleWebData.ClearSession();

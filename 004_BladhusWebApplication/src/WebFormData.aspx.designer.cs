@@ -7,7 +7,7 @@ namespace Bladhus_WebApplication
         protected global::System.Web.UI.WebControls.Button BtnHovedmenu;
         protected global::System.Web.UI.WebControls.Button BtnDatabase;
         protected global::System.Web.UI.WebControls.Button Button1;
-        protected global::System.Web.UI.WebControls.Button BtnSvaveData;
+        protected global::System.Web.UI.WebControls.Button BtnSaveData;
         protected global::System.Web.UI.WebControls.Button BtnOpretTestData;
     }
 }

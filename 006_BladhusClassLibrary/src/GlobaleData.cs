@@ -49,7 +49,7 @@ namespace BladhusClassLibrary
             IBladKartotek bladkartoteket = _bladhuset.Bladkartoteket;
 
             IBlad c_sharp = bladkartoteket.OpretBlad("C# med Andersen", "1 gang om dagen");
-            IBlad java_og_den_anden_ende = bladkartoteket.OpretBlad("Test med Andersen", "1 gang om ugen");
+            IBlad test = bladkartoteket.OpretBlad("Test med Andersen", "1 gang om ugen");
             IBlad android = bladkartoteket.OpretBlad("Android med Andersen", "1 gang om ugen");
             IBlad winphone = bladkartoteket.OpretBlad("Windows Phone med Andersen", "1 gang hver 14. dag");
 
@@ -67,14 +67,14 @@ namespace BladhusClassLibrary
 
             
 
-            // Dan Lis gets no subscription and one magazine gets no subscribers, giving edge cases
+            // Lis gets no subscription and one magazine gets no subscribers, giving edge cases
             // for the searches.
-            ole.OpretAbonnement("Giro", 0, java_og_den_anden_ende);
+            ole.OpretAbonnement("Giro", 0, test);
             eva.OpretAbonnement("Giro", 0, c_sharp);
-            eva.OpretAbonnement("Bank", 0, java_og_den_anden_ende);
+            eva.OpretAbonnement("Bank", 0, test);
             eva.OpretAbonnement("Giro", 0, android);
             bo.OpretAbonnement("Giro", 0, android);
-            bo.OpretAbonnement("Giro", 0, java_og_den_anden_ende );
+            bo.OpretAbonnement("Giro", 0, test);
 
             #endregion
         }

@@ -64,8 +64,7 @@ namespace BladhusClassLibraryDB
         {
             // Only a Blad_DB carries an ID; any other IBlad makes the cast null and the call
             // throws.
-            IAbonnement opretAbonnement = AbonnementTableGateway.OpretAbonnement(betalingsform, rabatsats, (bladet as Blad_DB).ID, this.ID);
-            return opretAbonnement;
+            return AbonnementTableGateway.OpretAbonnement(betalingsform, rabatsats, (bladet as Blad_DB).ID, this.ID);
         }
 
         public void SletAbonnement(IAbonnement valgtAbonnement)

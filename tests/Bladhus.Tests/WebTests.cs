@@ -72,7 +72,7 @@ namespace Bladhus.Tests
         {
             MedTestdata();
             web.Hent("WebFormKundeFind.aspx").Tryk("BtnFindKundenr", "TbxFind", "1").Tryk("BtnOpdaterKunde", "TbxNavn", "Ole Gemt");
-            web.Hent("WebFormData.aspx").Tryk("BtnSvaveData");
+            web.Hent("WebFormData.aspx").Tryk("BtnSaveData");
             MedTestdata();
 
             web.Hent("WebFormData.aspx").Tryk("Button1");

@@ -42,7 +42,7 @@ namespace BladhusClassLibraryDB.GateWays
                     string strbetalingsform = dataReader["Betalingsform"].ToString();
                     string strrabatsats = dataReader["Rabatsats"].ToString();
                     string strkundeID = dataReader["KundeID"].ToString();
-                    string strbadID = dataReader["BladID"].ToString();
+                    string strbladID = dataReader["BladID"].ToString();
                     string strversion = dataReader["Version"].ToString();
 
                     int id = int.Parse(strid);
@@ -50,7 +50,7 @@ namespace BladhusClassLibraryDB.GateWays
                     // ToString output must match it.
                     float rabatsats = float.Parse(strrabatsats);
                     int kundeid = int.Parse(strkundeID);
-                    int bladid = int.Parse(strbadID);
+                    int bladid = int.Parse(strbladID);
                     int version = int.Parse(strversion);
 
                     Abonnement_DB nyAbonnement = new Abonnement_DB(id, strbetalingsform, rabatsats, bladid, kundeid, version);
@@ -87,9 +87,9 @@ namespace BladhusClassLibraryDB.GateWays
                     dbCon.Close();
                     // Reloading the new row gives the object its database-assigned ID and default
                     // Version.
-                    List<IAbonnement> kundeliste = FindAbonnementer("WHERE ID=" + strnewid);
-                    if (kundeliste.Count == 1)
-                        opretAbonnement = kundeliste[0];
+                    List<IAbonnement> abonnementliste = FindAbonnementer("WHERE ID=" + strnewid);
+                    if (abonnementliste.Count == 1)
+                        opretAbonnement = abonnementliste[0];
                 }
                 return opretAbonnement;
             }

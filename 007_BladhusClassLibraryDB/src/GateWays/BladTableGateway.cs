@@ -45,7 +45,7 @@ namespace BladhusClassLibraryDB.GateWays
                 {
                     string strid = dataReader["ID"].ToString();
                     string strnavn = dataReader["Bladnavn"].ToString();
-                    string strudgavelsesfrekvens = dataReader["Udgivelsesfrekvens"].ToString();
+                    string strudgivelsesfrekvens = dataReader["Udgivelsesfrekvens"].ToString();
                     string strversion = dataReader["Version"].ToString();
 
                     // ID and Version columns must hold integers; any other value makes int.Parse
@@ -53,7 +53,7 @@ namespace BladhusClassLibraryDB.GateWays
                     int id = int.Parse(strid);
                     int version = int.Parse(strversion);
 
-                    Blad_DB nytBlad = new Blad_DB(id, strnavn, strudgavelsesfrekvens, version);
+                    Blad_DB nytBlad = new Blad_DB(id, strnavn, strudgivelsesfrekvens, version);
                     blade.Add(nytBlad);
                 }
                 dbCon.Close();
@@ -83,9 +83,9 @@ namespace BladhusClassLibraryDB.GateWays
 
                     // Closed before FindBlade, which opens its own connection.
                     dbCon.Close();
-                    List<IBlad> kundeliste = FindBlade("WHERE ID=" + strnewid);
-                    if (kundeliste.Count == 1)
-                        opretBlad = kundeliste[0];
+                    List<IBlad> bladliste = FindBlade("WHERE ID=" + strnewid);
+                    if (bladliste.Count == 1)
+                        opretBlad = bladliste[0];
                 }
                 return opretBlad;
             }
