@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../PhWebFormBladfind.aspx.cs" Inherits="Bladhus_WebApplication.PhWebFormBladFind" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../PhWebFormBladFind.aspx.cs" Inherits="Bladhus_WebApplication.PhWebFormBladFind" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

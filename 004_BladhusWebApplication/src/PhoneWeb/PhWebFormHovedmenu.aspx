@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../Default.2.aspx.cs" Inherits="Bladhus_WebApplication.Default" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../PhWebFormHovedmenu.aspx.cs" Inherits="Bladhus_WebApplication.Default" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

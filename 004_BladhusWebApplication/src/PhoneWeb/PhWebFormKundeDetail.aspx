@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../PhWebFormKundedetail.aspx.cs" Inherits="Bladhus_WebApplication.PhWebFormKundeDetail" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="../PhWebFormKundeDetail.aspx.cs" Inherits="Bladhus_WebApplication.PhWebFormKundeDetail" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">
