@@ -27,7 +27,7 @@ start_database() {
     export PGPASSWORD=bladhus
     local db="psql -h 127.0.0.1 -U bladhus -d bladhus -v ON_ERROR_STOP=1 -qtA"
     if [ -z "$($db -c "SELECT 1 FROM pg_tables WHERE tablename='kunde'")" ]; then
-        $db -f "$ROOT/007_BladhusClassLibraryDB/BladhusDatabase.sql"
+        $db -f "$ROOT/BladhusClassLibraryDB/BladhusDatabase.sql"
     fi
 }
 
@@ -43,10 +43,10 @@ run_tests() {
 
 start_site() {
     stop_site
-    fastcgi-mono-server4 --applications=/:"$ROOT/004_BladhusWebApplication/src" \
+    fastcgi-mono-server4 --applications=/:"$ROOT/Bladhus_WebApplication/src" \
         --socket=tcp:127.0.0.1:$FASTCGI_PORT >/tmp/bladhus-fastcgi.log 2>&1 &
     echo $! >/tmp/bladhus-fastcgi.pid
-    nginx -p "$ROOT/004_BladhusWebApplication/" -c nginx.conf
+    nginx -p "$ROOT/Bladhus_WebApplication/" -c nginx.conf
     local i
     for i in $(seq 1 60); do
         curl -sf -o /dev/null "http://127.0.0.1:$SITE_PORT/Info.aspx" && return 0
