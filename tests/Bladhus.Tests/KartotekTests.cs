@@ -6,7 +6,7 @@ using Xunit;
 namespace Bladhus.Tests
 {
     /// <summary>
-    /// The jobs on customers, magazines and subscriptions, run through the interfaces against each
+    /// Customers, magazines and subscriptions, run through the interfaces against each
     /// model: in memory (BladhusClassLibrary) and in the database (BladhusClassLibraryDB).
     /// Every name carries a token of its own, so runs against the database don't collide.
     /// </summary>
